@@ -1,0 +1,14 @@
+using Lorsalin.Extensions.WebApi.Models;
+
+namespace WebApi.AppliEspaceMembre.Models.Exceptions
+{
+    /// <summary>
+    /// Business error with code -7 and no message.
+    /// </summary>
+    public class AddNoteBusinessException : BusinessException
+    {
+        public const int ErrorCode = -7;
+
+        public AddNoteBusinessException() : base(ErrorCode) { }
+    }
+}

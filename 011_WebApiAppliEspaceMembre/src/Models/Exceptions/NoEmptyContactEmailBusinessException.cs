@@ -1,0 +1,14 @@
+using Lorsalin.Extensions.WebApi.Models;
+
+namespace WebApi.AppliEspaceMembre.Models.Exceptions
+{
+    /// <summary>
+    /// Code -12 with an empty message; the code alone identifies it.
+    /// </summary>
+    public class NoEmptyContactEmailBusinessException : BusinessException
+    {
+        public const int ErrorCode = -12;
+        
+        public NoEmptyContactEmailBusinessException() : base(ErrorCode, errorMessage: string.Empty) { }
+    }
+}
