@@ -57,7 +57,7 @@ namespace Lorsalin.Bdd.Idylle365.References
                 case LeafletAvantagesId: return CommunicationSortante.LeafletAvantages;
                 case ModalitesResiliationId: return CommunicationSortante.ModalitesResiliation;
                 case PresentationClubId: return CommunicationSortante.PresentationClub;
-                case PresentationRooleId: return CommunicationSortante.PresentationRoole;
+                case PresentationRooleId: return CommunicationSortante.PresentationBrivenix;
                 case PresentationVob2CId: return CommunicationSortante.PresentationVob2C;
                 case ProcedureChangementVehiculeId: return CommunicationSortante.ProcedureChangementVehicule;
                 case RappelPiecesJustificativesId: return CommunicationSortante.RappelPiecesJustificatives;
@@ -91,7 +91,7 @@ namespace Lorsalin.Bdd.Idylle365.References
                 case CommunicationSortante.LeafletAvantages: return new Guid(LeafletAvantagesId);
                 case CommunicationSortante.ModalitesResiliation: return new Guid(ModalitesResiliationId);
                 case CommunicationSortante.PresentationClub: return new Guid(PresentationClubId);
-                case CommunicationSortante.PresentationRoole: return new Guid(PresentationRooleId);
+                case CommunicationSortante.PresentationBrivenix: return new Guid(PresentationRooleId);
                 case CommunicationSortante.PresentationVob2C: return new Guid(PresentationVob2CId);
                 case CommunicationSortante.ProcedureChangementVehicule: return new Guid(ProcedureChangementVehiculeId);
                 case CommunicationSortante.RappelPiecesJustificatives: return new Guid(RappelPiecesJustificativesId);

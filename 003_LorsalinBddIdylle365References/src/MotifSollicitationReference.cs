@@ -120,7 +120,7 @@ namespace Lorsalin.Bdd.Idylle365.References
                 case ResiliationDossierComplet:
                     return MotifSollicitation.ResiliationDossierComplet;
                 case Brivenix:
-                    return MotifSollicitation.Brivenix;
+                    return MotifSollicitation.Roole;
                 case SansMotif:
                     return MotifSollicitation.SansMotif;
                 case SinistrePerteTotale:
@@ -202,7 +202,7 @@ namespace Lorsalin.Bdd.Idylle365.References
                     return new Guid(Renouvellement);
                 case MotifSollicitation.ResiliationDossierComplet:
                     return new Guid(ResiliationDossierComplet);
-                case MotifSollicitation.Brivenix:
+                case MotifSollicitation.Roole:
                     return new Guid(Brivenix);
                 case MotifSollicitation.SansMotif:
                     return new Guid(SansMotif);

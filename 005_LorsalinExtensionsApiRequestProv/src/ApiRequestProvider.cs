@@ -64,7 +64,16 @@ namespace Lorsalin.Extensions.ApiRequestProvider
         public async Task DeleteAsync(string uri, CancellationToken cancellationToken = default)
             => await SendAsync(HttpMethod.Delete, uri, cancellationToken: cancellationToken);
 
+        public async Task<TResult> PostAsync<TResult>(string uri, object data, bool serializeData, CancellationToken cancellationToken = default)
+            => await SendAsync<TResult>(HttpMethod.Post, uri, data, serializeData, cancellationToken);
+
         public async Task<TResult> SendAsync<TResult>(HttpMethod method, string uri, object data = null, CancellationToken cancellationToken = default)
+            => await SendAsync<TResult>(method, uri, data, true, cancellationToken);
+
+        /// <summary>
+        /// With serializeData false, the data's text is sent as it is, as already-serialized JSON.
+        /// </summary>
+        private async Task<TResult> SendAsync<TResult>(HttpMethod method, string uri, object data, bool serializeData, CancellationToken cancellationToken)
         {
             if (cancellationToken == default)
                 cancellationToken = DefaultCancellationToken;
@@ -72,7 +81,7 @@ namespace Lorsalin.Extensions.ApiRequestProvider
             var message = new HttpRequestMessage(method, uri);
             // A null data sends the request with no body at all rather than a JSON null.
             if (data != null)
-                message.Content = new StringContent(JsonConvert.SerializeObject(data, SerializerSettings), Encoding.UTF8, "application/json");
+                message.Content = new StringContent(serializeData ? JsonConvert.SerializeObject(data, SerializerSettings) : data.ToString(), Encoding.UTF8, "application/json");
 
             var response = await HttpClient.SendAsync(message, cancellationToken);
             return await DeserializeResponse<TResult>(response);

@@ -15,6 +15,10 @@ namespace Lorsalin.Extensions.ApiRequestProvider
         /// </summary>
         Task<TResult> GetAsync<TResult>(string uri, CancellationToken cancellationToken = default);
         Task<TResult> PostAsync<TResult>(string uri, object data, CancellationToken cancellationToken = default);
+        /// <summary>
+        /// With serializeData false, data is already-serialized JSON and its text is the body.
+        /// </summary>
+        Task<TResult> PostAsync<TResult>(string uri, object data, bool serializeData, CancellationToken cancellationToken = default);
         Task PostAsync(string uri, object data, CancellationToken cancellationToken = default);
         Task<TResult> PatchAsync<TResult>(string uri, object data, CancellationToken cancellationToken = default);
         Task PatchAsync(string uri, object data, CancellationToken cancellationToken = default);
@@ -32,4 +36,10 @@ namespace Lorsalin.Extensions.ApiRequestProvider
         /// </summary>
         Task SendAsync(HttpMethod method, string uri, object data = null, CancellationToken cancellationToken = default);
     }
+
+    /// <summary>
+    /// Typed form of <see cref="IApiRequestProvider"/>, so each TService resolves its own provider.
+    /// </summary>
+    public interface IApiRequestProvider<TService> : IApiRequestProvider
+    { }
 }

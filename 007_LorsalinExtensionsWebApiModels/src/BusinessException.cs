@@ -23,9 +23,9 @@ namespace Lorsalin.Extensions.WebApi.Models
         /// </summary>
         /// <param name="code">Le code métier de l'erreur</param>
         /// <param name="details">Les détails de l'erreur en mesure d'aider au débogage et de donner des informations à l'utilisateur</param>
-        /// <param name="message">Le message d'erreur de l'exception</param>
-        protected BusinessException(int code, object details, string message = null)
-            : base( message ?? $@"Une erreur métier s'est produite.
+        /// <param name="errorMessage">Le message d'erreur de l'exception</param>
+        protected BusinessException(int code, object details = null, string errorMessage = null)
+            : base( errorMessage ?? $@"Une erreur métier s'est produite.
 Détails :
 { JsonConvert.SerializeObject(details, Formatting.Indented) }" )
         {

@@ -15,6 +15,9 @@ namespace Lorsalin.Bdd.Idylle365.References.Enums
         PreEnregistre = 6,
         Renouvele = 7,
         Resilie = 8,
-        Suspendu = 9
+        Suspendu = 9,
+        Actif = 10,
+        Perdu = 11,
+        Seduction = 12
     }
 }

@@ -14,4 +14,12 @@ namespace WebApi.AppliEspaceMembre.Client.RequestProvider
         Task<TResult> PostHttpContentAsync<TResult>(string uri, HttpContent data,
             CancellationToken cancellationToken = default(CancellationToken));
     }
+
+    /// <summary>
+    /// Typed form of <see cref="ICustomApiRequestProvider"/>, so each TService resolves its own
+    /// provider.
+    /// </summary>
+    public interface ICustomApiRequestProvider<TService> : ICustomApiRequestProvider
+    {
+    }
 }

@@ -54,7 +54,7 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
         public ICommunication ToCommunication(EmailTemplate emailTemplate, Settings settings)
         {
             // A callback request takes priority over the domain-based routing.
-            if (this.TypeDemande == TypeDemande.Rappel)
+            if (this.TypeDemande == TypeDemande.Telephone)
             {
                 return this.ToPhoneCall(settings);
             }
@@ -156,8 +156,8 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
         public PhoneCall ToPhoneCall(Settings settings)
         {
             var phoneCall = new PhoneCall();
-            // Any slot other than NeufHeuresTreizeHeures is shown as "13h/18h".
-            phoneCall.Sujet = "Demande Rappel ESPACE MEMBRE - " + (this.Creneau == Creneau.NeufHeuresTreizeHeures ? "9h/13h" : "13h/18h") + " - " + this.NomMixte + " - " + this.CodeProduit + " " + this.NumeroContrat + " - " + this.Immatriculation;
+            // Any slot other than Matin is shown as "13h/18h".
+            phoneCall.Sujet = "Demande Rappel ESPACE MEMBRE - " + (this.Creneau == Creneau.Matin ? "9h/13h" : "13h/18h") + " - " + this.NomMixte + " - " + this.CodeProduit + " " + this.NumeroContrat + " - " + this.Immatriculation;
             phoneCall.MotifAppel = "InformationsClients";
             phoneCall.IdAdhesion = this.IdAdhesion;
             phoneCall.FileAttenteId = settings.AppSettings.FileRcCarFrontOfficeId;
