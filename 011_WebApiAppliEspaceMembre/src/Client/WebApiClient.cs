@@ -57,7 +57,7 @@ namespace WebApi.AppliEspaceMembre.Client
         public const string ConnexionErrorMessage = "Une erreur est survenue, veuillez réessayer ultérieurement.";
         /// <summary>
         /// The same provider instance passed to the base class. It is kept under its custom type
-        /// because the multipart uploads call PostAsync on it with a MultipartFormDataContent.
+        /// because the multipart uploads call PostHttpContentAsync on it with a MultipartFormDataContent.
         /// </summary>
         public ICustomApiRequestProvider<WebApiClient> CustomApiRequestProvider { get; }
         private ILogger Logger { get; }
@@ -424,7 +424,7 @@ namespace WebApi.AppliEspaceMembre.Client
         {
             try
             {
-                await ApiRequestProvider.PostAsync(ApiVersionBaseUri + "/IdylleActivity/AddNote", note);
+                await ApiRequestProvider.PostAsync<object>(ApiVersionBaseUri + "/IdylleActivity/AddNote", note);
             }
             catch (BusinessException bex) when (bex.Code == -7)
             {
@@ -753,7 +753,7 @@ namespace WebApi.AppliEspaceMembre.Client
                 {
                     formData.Add(streamContent);
                     // Sent through the custom provider because the body is multipart, not JSON.
-                    return await this.CustomApiRequestProvider.PostAsync<bool>(ApiVersionBaseUri + "/Upload/CheckFileValidity", formData);
+                    return await this.CustomApiRequestProvider.PostHttpContentAsync<bool>(ApiVersionBaseUri + "/Upload/CheckFileValidity", formData);
                 }
             }
             catch (BusinessException ex) when (ex.Code == -3)
@@ -773,7 +773,7 @@ namespace WebApi.AppliEspaceMembre.Client
                 {
                     formData.Add(streamContent);
         
-                    return await this.CustomApiRequestProvider.PostAsync<string>(ApiVersionBaseUri + "/Upload/UploadFile", formData);
+                    return await this.CustomApiRequestProvider.PostHttpContentAsync<string>(ApiVersionBaseUri + "/Upload/UploadFile", formData);
 
                 }
             }
