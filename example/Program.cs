@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Net.Http;
 using System.Text;
+using Com.Batch.Android.Json;
 using Lorsalin.Extensions.ApiClient;
 using Lorsalin.Extensions.ApiRequestProvider;
 using Lorsalin.Extensions.Cryptography;
@@ -69,3 +70,7 @@ var key = "0123456789abcdef0123456789abcdef";
 var encrypted = new Credentials { Login = "jean.dupont@mail.fr" }.Encrypt(key);
 Console.WriteLine($"Chiffré : {encrypted}");
 Console.WriteLine($"Déchiffré : {encrypted.Decrypt<Credentials>(key).Login}");
+
+// The Android JSON binding, run on the stand-in host.
+var json = new JSONObject("{\"nom\":\"Dupont\",\"points\":12}").Put("actif", true);
+Console.WriteLine($"JSON : {json} ({json.GetInt("points")} points)");
