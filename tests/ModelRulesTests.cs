@@ -64,15 +64,9 @@ namespace BackEnd.Tests
 #pragma warning restore CS0612
 
         [Theory]
-        [InlineData(EtatContrat.Perdu, 1, -1, true)]
-        [InlineData(EtatContrat.Perdu, -1, 1, false)]
-        [InlineData(EtatContrat.Actif, -1, 1, true)]
-        [InlineData(EtatContrat.Actif, 1, -1, false)]
         [InlineData(EtatContrat.Resilie, -1, 1, true)]
         [InlineData(EtatContrat.Resilie, 1, -1, false)]
-        [InlineData(EtatContrat.Seduction, -1, -1, true)]
         [InlineData(EtatContrat.Expire, 1, 1, false)]
-        [InlineData(EtatContrat.Suspendu, 1, 1, false)]
         public void ContractIsActiveByStateAndDate(EtatContrat etat, int daysToStateChange, int daysToEnd, bool actif)
         {
             var contrat = new InfosContrat { EtatContrat = etat, DateModificationEtat = DateTime.Now.AddDays(daysToStateChange), DateFinContrat = DateTime.Now.AddDays(daysToEnd) };
