@@ -55,8 +55,6 @@ namespace BackEnd.Tests
             Assert.Equal(body, sent.Body);
         }
 
-        private static WebApiClient Answering(FakeServer server) => BuildGapTests.CreateWebApiClient(server);
-
         private static MediaInfo File() => new MediaInfo { FileName = "permis.pdf", FileStream = new MemoryStream(Encoding.UTF8.GetBytes("%PDF-1.4")) };
 
         private static readonly object TwoContracts = new[] { new { numeroContrat = "C-1" }, new { numeroContrat = "C-2" } };
@@ -72,8 +70,7 @@ namespace BackEnd.Tests
         [Fact]
         public async Task CompteMembreClientReadsIdsAndAddsAContract()
         {
-            ICompteMembreClient client = null;
-            var (ids, sent) = await Call(new[] { "A1", "A2" }, c => (client = c).GetIdAdhesionAsync("jean+1@mail.fr"));
+            var (ids, sent) = await Call(new[] { "A1", "A2" }, c => ((ICompteMembreClient)c).GetIdAdhesionAsync("jean+1@mail.fr"));
             AssertSent(sent, "GET", $"{Api}/CompteMembre/GetIdAdhesionsAsync?email=jean%2B1%40mail.fr");
             Assert.Equal(new[] { "A1", "A2" }, ids);
 
@@ -385,7 +382,7 @@ namespace BackEnd.Tests
         [InlineData(-99, typeof(BusinessException))]
         public async Task AddContractMapsBusinessCodes(int code, Type expected)
         {
-            var client = Answering(FakeServer.BusinessError(code));
+            var client = BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(code));
             var error = await Assert.ThrowsAnyAsync<BusinessException>(() => client.AddContractAsync(new AddContractRequest(), CancellationToken.None));
             Assert.Equal(expected, error.GetType());
             Assert.Equal(code, error.Code);
@@ -394,30 +391,30 @@ namespace BackEnd.Tests
         [Fact]
         public async Task OtherCallsMapTheirBusinessCodes()
         {
-            Assert.Equal(-3, (await Assert.ThrowsAsync<InvalidFileBusinessException>(() => Answering(FakeServer.BusinessError(-3)).CheckFileValidityAsync(File()))).Code);
-            var sameDate = await Assert.ThrowsAsync<ExistingEventAtSameDateBusinessException>(() => Answering(FakeServer.BusinessError(-4)).SendSosPermisRequestAsync(new SosPermisActivityRequest()));
+            Assert.Equal(-3, (await Assert.ThrowsAsync<InvalidFileBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-3)).CheckFileValidityAsync(File()))).Code);
+            var sameDate = await Assert.ThrowsAsync<ExistingEventAtSameDateBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-4)).SendSosPermisRequestAsync(new SosPermisActivityRequest()));
             Assert.Equal("Evènement existant à la même date", sameDate.Message);
-            var registration = await Assert.ThrowsAsync<RegistrationBusinessException>(() => Answering(FakeServer.BusinessError(-6)).RegisterAsync(new RegistrationInfo()));
+            var registration = await Assert.ThrowsAsync<RegistrationBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-6)).RegisterAsync(new RegistrationInfo()));
             Assert.Equal("Une erreur est survenue durant l'inscription, veuillez réessayer plus tard.", registration.Details.UserFriendlyMessage);
-            Assert.Equal(-7, (await Assert.ThrowsAsync<AddNoteBusinessException>(() => Answering(FakeServer.BusinessError(-7)).AddNoteAsync(new Note()))).Code);
-            Assert.Equal(-8, (await Assert.ThrowsAsync<GeocodingBusinessException>(() => Answering(FakeServer.BusinessError(-8)).GetPositionsForAddressAsync("x"))).Code);
+            Assert.Equal(-7, (await Assert.ThrowsAsync<AddNoteBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-7)).AddNoteAsync(new Note()))).Code);
+            Assert.Equal(-8, (await Assert.ThrowsAsync<GeocodingBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-8)).GetPositionsForAddressAsync("x"))).Code);
             // A code without a mapping in that call passes through unchanged.
-            Assert.Equal(-6, (await Assert.ThrowsAsync<BusinessException>(() => Answering(FakeServer.BusinessError(-6)).GetPositionsForAddressAsync("x"))).Code);
-            Assert.Equal(-4, (await Assert.ThrowsAsync<RequestBusinessException>(() => Answering(FakeServer.BusinessError(-4)).UploadFileForSosPermisAsync(File()))).Code);
+            Assert.Equal(-6, (await Assert.ThrowsAsync<BusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-6)).GetPositionsForAddressAsync("x"))).Code);
+            Assert.Equal(-4, (await Assert.ThrowsAsync<RequestBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-4)).UploadFileForSosPermisAsync(File()))).Code);
         }
 
         [Fact]
         public async Task TransportAndStatusFailures()
         {
-            var wrapped = await Assert.ThrowsAsync<RequestException>(() => Answering(FakeServer.Failing()).GetDealershipAsync(new DealershipRequest()));
+            var wrapped = await Assert.ThrowsAsync<RequestException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Failing()).GetDealershipAsync(new DealershipRequest()));
             Assert.Equal(HttpStatusCode.InternalServerError, wrapped.HttpCode);
             Assert.Equal("Impossible d'obtenir le concessionnaire de référence.", wrapped.Message);
             Assert.IsType<HttpRequestException>(wrapped.InnerException);
-            Assert.Equal(WebApiClient.ConnexionErrorMessage, (await Assert.ThrowsAsync<RequestException>(() => Answering(FakeServer.Failing()).UploadFileForSosPermisAsync(File()))).Message);
+            Assert.Equal(WebApiClient.ConnexionErrorMessage, (await Assert.ThrowsAsync<RequestException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Failing()).UploadFileForSosPermisAsync(File()))).Message);
             // A call that does not wrap lets the transport failure through as it is.
-            await Assert.ThrowsAsync<HttpRequestException>(() => Answering(FakeServer.Failing()).GetContractsAsync(7));
+            await Assert.ThrowsAsync<HttpRequestException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Failing()).GetContractsAsync(7));
 
-            var status = await Assert.ThrowsAsync<HttpStatusException>(() => Answering(FakeServer.Status(HttpStatusCode.ServiceUnavailable, "Service indisponible")).CheckFileValidityAsync(File()));
+            var status = await Assert.ThrowsAsync<HttpStatusException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Status(HttpStatusCode.ServiceUnavailable, "Service indisponible")).CheckFileValidityAsync(File()));
             Assert.Equal(HttpStatusCode.ServiceUnavailable, status.StatusCode);
             Assert.Equal("Service indisponible", status.Details);
         }
