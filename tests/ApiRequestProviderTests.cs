@@ -135,6 +135,35 @@ namespace BackEnd.Tests
             Assert.Contains("\"CodeIban\":\"FR76\"", server.Last.Body);
         }
 
+        public interface INoteStore
+        {
+        }
+
+        public class NotesClient : ApiClient
+        {
+            public NotesClient(IApiRequestProvider<NotesClient> provider, INoteStore store) : base(provider) => Store = store;
+
+            public INoteStore Store { get; }
+
+            public Task<Item> GetNoteAsync() => ApiRequestProvider.GetAsync<Item>("notes/1");
+        }
+
+        [Fact]
+        public async Task ApiClientRegistrationPassesNullForAnUnregisteredParameter()
+        {
+            var server = FakeServer.Answering(new Item { Name = "note" });
+            var services = new ServiceCollection();
+            services.ConfigureHttpClientDefaults(b => b.ConfigurePrimaryHttpMessageHandler(() => server));
+            services.AddApiClient<NotesClient>(c => c.BaseAddress = new Uri("http://notes.test/"));
+            using var provider = services.BuildServiceProvider();
+
+            var client = provider.GetRequiredService<NotesClient>();
+
+            Assert.Null(client.Store);
+            Assert.Equal("note", (await client.GetNoteAsync()).Name);
+            Assert.Equal("/notes/1", server.Last.PathAndQuery);
+        }
+
         [Fact]
         public async Task ContratsClientReadsContracts()
         {

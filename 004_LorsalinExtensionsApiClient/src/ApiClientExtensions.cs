@@ -135,7 +135,7 @@ namespace Lorsalin.Extensions.ApiClient
                     service = provider.GetService(parameter.ParameterType);
                 }
 
-                args.Add(Expression.Constant(service));
+                args.Add(Expression.Constant(service, parameter.ParameterType));
             }
 
             // The expression is rebuilt and compiled on every resolution, with the services baked
