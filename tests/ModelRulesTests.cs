@@ -98,6 +98,15 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void GenreOutsideTheNamedFormsReadsBack()
+        {
+            Assert.Equal(Genre.VU, JsonConvert.DeserializeObject<Dated>("{\"Genre\":1}", VehicleSettings).Genre);
+
+            var written = JsonConvert.SerializeObject(new Dated { Genre = (Genre)7 }, VehicleSettings);
+            Assert.Equal((Genre)7, JsonConvert.DeserializeObject<Dated>(written, VehicleSettings).Genre);
+        }
+
+        [Fact]
         public void VehicleDtosReadTheProviderNames()
         {
             var mileage = JsonConvert.DeserializeObject<AverageMileage>(

@@ -27,7 +27,7 @@ namespace Lorsalin.WebApi.MonVehicule.Services.VDataServices.JsonConverters
                {
                    "VP" => Genre.VP,
                    "VU" => Genre.VU,
-                   _ => serializer.Deserialize(reader, objectType)
+                   _ => new JsonSerializer().Deserialize(reader, objectType)
                };
 
         public override bool CanConvert(Type objectType) => objectType == typeof(Genre);
