@@ -98,7 +98,7 @@ namespace Android.Runtime
             var d = CheckDouble(Convert.ToDouble(number, CultureInfo.InvariantCulture));
             if (d == 0 && double.IsNegative(d))
                 return "-0";
-            return number is double && d != Math.Truncate(d) || Math.Abs(d) >= long.MaxValue
+            return number is int or long || number is double && d != Math.Truncate(d) || Math.Abs(d) >= long.MaxValue
                 ? Host.JavaToString(number)
                 : ((long)d).ToString(CultureInfo.InvariantCulture);
         }
@@ -116,7 +116,7 @@ namespace Android.Runtime
         {
             JObject o => o.Properties().Aggregate(new JavaJsonObject(), (json, p) => json.Put(p.Name, FromToken(p.Value))),
             JArray a => new JavaJsonArray(a.Select(FromToken)),
-            JsonValue { Type: JTokenType.Integer } v when v.Value is long l => l is >= int.MinValue and <= int.MaxValue ? (int)l : l,
+            JsonValue { Type: JTokenType.Integer } v when v.Value is long l => l is >= int.MinValue and <= int.MaxValue ? (object)(int)l : l,
             JsonValue { Value: System.Numerics.BigInteger b } => (double)b,
             JsonValue { Type: JTokenType.Integer or JTokenType.Float } v => Convert.ToDouble(v.Value, CultureInfo.InvariantCulture),
             JsonValue { Type: JTokenType.Null } => JavaNull.Instance,
