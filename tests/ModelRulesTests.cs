@@ -51,7 +51,7 @@ namespace BackEnd.Tests
 
             Assert.Equal(("jean@mail.fr", "A1", "Dupont", "Jean", true, true, "AB"),
                 (contrat.LoginMembreActif, contrat.IdentifiantAdhesion, contrat.NomMembreActif, contrat.PrenomMembreActif, contrat.IsJalvanex, contrat.IsAvantagesExclusifs, contrat.CodeProduit));
-            Assert.Null(contrat.CodeCentre);
+            Assert.Equal("C1", contrat.CodeCentre);
 
             var given = new BonPlansContrat { CodeProduit = "XY" };
             Assert.Same(given, new BonPlansViewerParameters { Contrat = given, CodeProduit = "AB" }.ConvertBonPlansViewerParametersDataToContract().Contrat);

@@ -27,8 +27,7 @@ namespace Lorsalin.SiteWeb.BonsPlansViewer.Models
         #region Obsolete fields
 
         /// <summary>
-        /// Flat legacy field, read only when Contrat is null. CodeCentre is not copied into Contrat
-        /// by the conversion.
+        /// Flat legacy field, read only when Contrat is null.
         /// </summary>
         [Obsolete]
         public string CodeCentre { get; set; }
@@ -70,8 +69,8 @@ namespace Lorsalin.SiteWeb.BonsPlansViewer.Models
     {
         /// <summary>
         /// Mutates and returns the same instance. When Contrat is already set, the obsolete fields
-        /// are ignored, even if filled. When building it, CodeCentre is not carried over and
-        /// Energie stays null. A null argument throws NullReferenceException.
+        /// are ignored, even if filled. When building it, Energie stays null. A null argument throws
+        /// NullReferenceException.
         /// </summary>
         public static BonPlansViewerParameters ConvertBonPlansViewerParametersDataToContract(this BonPlansViewerParameters bonPlansViewerParameters)
         {
@@ -82,6 +81,7 @@ namespace Lorsalin.SiteWeb.BonsPlansViewer.Models
                 // On est en version < 1.9 qui utilise, les properties dépréciées.
                 bonPlansViewerParameters.Contrat = new Contrat
                 {
+                    CodeCentre = bonPlansViewerParameters.CodeCentre,
                     LoginMembreActif = bonPlansViewerParameters.LoginMembreActif,
                     IdentifiantAdhesion = bonPlansViewerParameters.IdentifiantAdhesion,
                     NomMembreActif = bonPlansViewerParameters.NomMembreActif,
