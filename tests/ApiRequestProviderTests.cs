@@ -78,6 +78,11 @@ namespace BackEnd.Tests
             Assert.All(server.Requests.Where(r => r.Body != null), r => Assert.Equal("{\"id\":1,\"name\":\"un\"}", r.Body));
             Assert.Equal(6, server.Requests.Count(r => r.Body != null));
             Assert.Equal("application/json", server.Requests[1].ContentType);
+
+            // The default timeout counts from each request, not from the provider's construction.
+            var timed = new ApiRequestProvider(server.CreateClient(), new ApiRequestProviderOptions { DefaultTimeout = TimeSpan.FromMilliseconds(200) });
+            await Task.Delay(400);
+            Assert.Equal("trois", (await timed.GetAsync<Item>("items/3")).Name);
         }
 
         [Fact]

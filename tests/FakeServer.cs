@@ -47,6 +47,8 @@ namespace BackEnd.Tests
 
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
+            // A cancelled request never reaches the server, as with a real transport.
+            cancellationToken.ThrowIfCancellationRequested();
             var body = request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
             Requests.Add(new Request(request.Method, request.RequestUri.PathAndQuery, request.Content?.Headers.ContentType?.MediaType, body));
             return respond();

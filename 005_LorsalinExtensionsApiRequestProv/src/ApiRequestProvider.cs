@@ -16,17 +16,16 @@ namespace Lorsalin.Extensions.ApiRequestProvider
     {
         protected HttpClient HttpClient { get; }
         protected JsonSerializerSettings SerializerSettings { get; }
-        protected CancellationTokenSource CancellationTokenSource { get; }
-        protected CancellationToken DefaultCancellationToken => CancellationTokenSource.Token;
+        protected TimeSpan DefaultTimeout { get; }
+        // Each read starts a new timer, so every call that falls back to the default token gets
+        // its own deadline counted from that request.
+        protected CancellationToken DefaultCancellationToken => new CancellationTokenSource(DefaultTimeout).Token;
 
         public ApiRequestProvider(HttpClient httpClient, ApiRequestProviderOptions options)
         {
             HttpClient = httpClient;
             SerializerSettings = options.SerializerSettings;
-            // The timer starts here, so every call that falls back to the default token shares one
-            // deadline counted from construction, not from the request. With the 120 second
-            // default, a call made 130 seconds after construction is already cancelled.
-            CancellationTokenSource = new CancellationTokenSource(options.DefaultTimeout);
+            DefaultTimeout = options.DefaultTimeout;
         }
 
         public async Task<TResult> GetAsync<TResult>(string uri, CancellationToken cancellationToken = default)

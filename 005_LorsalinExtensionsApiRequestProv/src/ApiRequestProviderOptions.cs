@@ -15,7 +15,7 @@ namespace Lorsalin.Extensions.ApiRequestProvider
         };
 
         /// <summary>
-        /// Measured from provider construction, not per request.
+        /// Measured from the start of each request made without a cancellation token.
         /// </summary>
         public TimeSpan DefaultTimeout { get; set; } = TimeSpan.FromSeconds(120);
     }
