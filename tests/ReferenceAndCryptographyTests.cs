@@ -75,6 +75,7 @@ namespace BackEnd.Tests
             Assert.Throws<ArgumentNullException>(() => "x".Encrypt(null));
             Assert.Throws<ArgumentException>(() => "abc".Decrypt<string>("trop court"));
             Assert.Throws<ArgumentNullException>(() => "".Decrypt<string>(Key));
+            Assert.Throws<CryptographicException>(() => CryptographyExtensions.EncryptObiz(null, "clé", "iv"));
         }
 
         [Theory]

@@ -57,7 +57,7 @@ namespace Lorsalin.Extensions.Cryptography {
                     return Convert.ToBase64String(cipherText);
                 }
             } catch (Exception ex) {
-                return ex.Message;
+                throw new CryptographicException(ex.Message, ex);
             }
         }
 
