@@ -25,16 +25,16 @@ Détails :
             StatusCode = statusCode;
         }
         /// <summary>
-        /// Details arrive as a JObject after deserialization; the first call converts them and
-        /// caches the result in Details.
+        /// Details arrive as a JObject or JArray after deserialization; the first call converts
+        /// them and caches the result in Details.
         /// </summary>
         public TError GetErrorDetails<TError>()
         {
             switch (Details)
             {
                 // After this conversion Details holds a TError, so a later call with an unrelated
-                // type no longer sees a JObject and returns default.
-                case JObject e: return (TError)(Details = e.ToObject<TError>());
+                // type no longer sees JSON and returns default.
+                case JContainer e: return (TError)(Details = e.ToObject<TError>());
                 case TError e: return e;
                 // Null details, or details of another type, give default(TError) rather than an
                 // exception.

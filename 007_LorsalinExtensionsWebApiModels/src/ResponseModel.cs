@@ -27,8 +27,8 @@ namespace Lorsalin.Extensions.WebApi.Models
         public object ErrorDetails { get; protected set; }
 
         /// <summary>
-        /// Same lazy conversion as HttpStatusException.GetErrorDetails: a JObject is replaced by
-        /// its typed form on first read.
+        /// Same lazy conversion as HttpStatusException.GetErrorDetails: a JSON object or array is
+        /// replaced by its typed form on first read.
         /// </summary>
         public TError GetErrorDetails<TError>()
         {
@@ -36,7 +36,7 @@ namespace Lorsalin.Extensions.WebApi.Models
             {
                 // The converted object overwrites ErrorDetails, so calling again with the same
                 // TError skips the JSON conversion.
-                case Newtonsoft.Json.Linq.JObject e: return (TError)(ErrorDetails = e.ToObject<TError>());
+                case Newtonsoft.Json.Linq.JContainer e: return (TError)(ErrorDetails = e.ToObject<TError>());
                 case TError e: return e;
                 default: return default(TError);
             }
