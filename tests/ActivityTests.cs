@@ -74,6 +74,10 @@ namespace BackEnd.Tests
 
             var refused = (InboundEmail)Fill(new SosActivity { Coordonnee = "-" }).ToCommunication(Template("<p>Position :</p>"), Settings);
             Assert.Equal("<p>Position : Le client a refusé d’activer sa géolocalisation, longitude et latitude inconnue.</p>", refused.Contenu);
+            Assert.Equal(refused.Contenu, ((InboundEmail)Fill(new SosActivity()).ToCommunication(Template("<p>Position :</p>"), Settings)).Contenu);
+
+            var west = (InboundEmail)Fill(new SosActivity { Coordonnee = "-1.55--47.2" }).ToCommunication(Template("<p>Position :</p>"), Settings);
+            Assert.StartsWith("<p>Position : <a href=\"http://maps.google.com/?q=-47.2,-1.55\">", west.Contenu);
         }
 
         [Fact]
@@ -110,7 +114,7 @@ namespace BackEnd.Tests
             var email = Assert.IsType<OutboundEmail>(request.ToCommunication(Template("|Nom| <|Login|> |MultiContrat|"), Settings));
 
             Assert.Equal(("cil@test", "RGPD", "42"), (email.Destinataire, email.Sujet, email.IdAdhesion));
-            Assert.Equal("Dupont <jean@mail.fr> |MultiContrat|", email.Contenu);
+            Assert.Equal("Dupont <jean@mail.fr> ", email.Contenu);
         }
 
         [Theory]

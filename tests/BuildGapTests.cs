@@ -22,9 +22,9 @@ namespace BackEnd.Tests
     /// </summary>
     public class BuildGapTests
     {
-        internal static WebApiClient CreateWebApiClient(FakeServer server) =>
+        internal static WebApiClient CreateWebApiClient(FakeServer server, bool useDepreciatedApi = false) =>
             new WebApiClient(new CustomApiRequestProvider<WebApiClient>(server.CreateClient(), new ApiRequestProviderOptions<WebApiClient>()),
-                NullLogger<WebApiClient>.Instance);
+                NullLogger<WebApiClient>.Instance, useDepreciatedApi);
 
         [Fact]
         public void RenamedEnumMembersMapBothWays()
@@ -86,7 +86,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public async Task LoginPostsTheLowerCasedJsonAsItIs()
+        public async Task LoginPostsLowerCasedJsonWithThePasswordAsTyped()
         {
             var server = FakeServer.Answering(new { token = "t0k3n", userId = 7 });
 
@@ -97,7 +97,7 @@ namespace BackEnd.Tests
             Assert.Equal(HttpMethod.Post, server.Last.Method);
             Assert.Equal("/api/v1.0/Login", server.Last.PathAndQuery);
             Assert.Equal("application/json", server.Last.ContentType);
-            Assert.Equal("{\"login\":\"jean@mail.fr\",\"password\":\"secret\",\"applicationversion\":\"2.1\"}", server.Last.Body);
+            Assert.Equal("{\"login\":\"jean@mail.fr\",\"password\":\"Secret\",\"applicationversion\":\"2.1\"}", server.Last.Body);
         }
     }
 }

@@ -171,6 +171,7 @@ namespace BackEnd.Tests
         {
             Assert.Equal(PoiFilter.All, new PoiRequest().Filter);
             Assert.Contains("\"Filter\":\"Parking\"", JsonConvert.SerializeObject(new PoiRequest { Filter = PoiFilter.Parking }));
+            Assert.Contains("\"Filter\":\"Parking, Movie\"", JsonConvert.SerializeObject(new PoiRequest { Filter = PoiFilter.Parking | PoiFilter.Movie }));
             Assert.Equal(PoiFilter.Movie, JsonConvert.DeserializeObject<PoiRequest>("{\"Filter\":\"Movie\"}").Filter);
         }
 

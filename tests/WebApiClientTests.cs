@@ -132,6 +132,11 @@ namespace BackEnd.Tests
         [Fact]
         public async Task DealershipServiceFindsDealerships()
         {
+            // The deprecated flag moves its own client to the older version, and no other client.
+            var deprecated = FakeServer.Answering(new { denominationCommerciale = "Garage" });
+            await BuildGapTests.CreateWebApiClient(deprecated, useDepreciatedApi: true).GetDealershipAsync(new DealershipRequest());
+            Assert.Equal("/api/v3/Distributeur/GetDistributeur", deprecated.Last.PathAndQuery);
+
             var (dealer, sent) = await Call(new { denominationCommerciale = "Garage" }, c => ((IDealershipService)c).GetDealershipAsync(new DealershipRequest { CodeCentre = "C1", CodeCentreRef = "R1" }));
             AssertSent(sent, "POST", $"{Api}/Distributeur/GetDistributeur", "{\"codeCentre\":\"C1\",\"codeCentreRef\":\"R1\"}");
             Assert.Equal("Garage", dealer.DenominationCommerciale);

@@ -46,10 +46,10 @@ namespace WebApi.AppliEspaceMembre.Client
     public class WebApiClient : ApiClient, IWebApiClientBase, IApplicationSettingsClient, IContractClient, IInfosContractClient, ICustomerInfoClient, IDealershipService, IIdylleActivityClient, ILoginClient, IPoiClient, IRegistrationClient, ISponsorshipClient, IUploadClient, IGeocodingClient, IMyVehicleClient, IFeatureFlagsClient, ITokenClient, ICompteMembreClient
     {
         /// <summary>
-        /// Static and not readonly, so every instance shares one version prefix. The constructor
-        /// may rewrite it, and that change then holds for all instances created afterwards.
+        /// Each instance has its own version prefix. The constructor may rewrite it for that
+        /// instance alone.
         /// </summary>
-        private static string ApiVersionBaseUri = "api/v1.0";
+        private readonly string ApiVersionBaseUri = "api/v1.0";
         /// <summary>
         /// User-facing message reused by every call that turns a transport failure into a
         /// RequestException.
@@ -176,9 +176,9 @@ namespace WebApi.AppliEspaceMembre.Client
         {
             try
             {
-                // The three values are placed in the query string as given, with no escaping. A
-                // null modelName produces an empty "modelName=" parameter.
-                var uri = $"{ApiVersionBaseUri}/Contrat/IsContractEligibleToCreateOrAccessServiceBook?licensePlate={licensePlate}&appVersion={appVersion}&modelName={modelName}";
+                // The three values are escaped into the query string. A null modelName produces an
+                // empty "modelName=" parameter.
+                var uri = $"{ApiVersionBaseUri}/Contrat/IsContractEligibleToCreateOrAccessServiceBook?licensePlate={Uri.EscapeDataString(licensePlate ?? string.Empty)}&appVersion={Uri.EscapeDataString(appVersion ?? string.Empty)}&modelName={Uri.EscapeDataString(modelName ?? string.Empty)}";
                 return await ApiRequestProvider.GetAsync<bool>(uri, cancellationToken).ConfigureAwait(false);
             }
             catch (Exception ex)
@@ -190,26 +190,24 @@ namespace WebApi.AppliEspaceMembre.Client
 
         #region variables
         /// <summary>
-        /// Instance field initializers run before the constructor body. These prefixes therefore
-        /// hold the static version as it was at construction time. The literal-path methods instead
-        /// read the static field each time they are called.
+        /// These prefixes read the instance's version each time, as the literal-path methods do.
         /// </summary>
-        private readonly string ApplicationSettingsBaseUri = $"{ApiVersionBaseUri}/ApplicationSettings";
-        private readonly string CompteMembreBaseUri = $"{ApiVersionBaseUri}/CompteMembre";
-        private readonly string ContratBaseUri = $"{ApiVersionBaseUri}/Contrat";
-        private readonly string CustomerInfoBaseUri = $"{ApiVersionBaseUri}/CustomerInfo";
-        private readonly string DistributeurBaseUri = $"{ApiVersionBaseUri}/Distributeur";
-        private readonly string FeatureFlagsBaseUri = $"{ApiVersionBaseUri}/FeatureFlags";
-        private readonly string GeocodingBaseUri = $"{ApiVersionBaseUri}/Geocoding";
-        private readonly string IdylleActivityBaseUri = $"{ApiVersionBaseUri}/IdylleActivity";
-        private readonly string InfosContractBaseUri = $"{ApiVersionBaseUri}/InfosContrat";
-        private readonly string LoginBaseUri = $"{ApiVersionBaseUri}/Login";
-        private readonly string MyVehicleBaseUri = $"{ApiVersionBaseUri}/MyVehicle";
-        private readonly string PoiBaseUri = $"{ApiVersionBaseUri}/Poi";
-        private readonly string InscriptionBaseUri = $"{ApiVersionBaseUri}/Inscription";
-        private readonly string SponsorshipBaseUri = $"{ApiVersionBaseUri}/Sponsorship";
-        private readonly string TokenBaseUri = $"{ApiVersionBaseUri}/Token";
-        private readonly string UploadBaseUri = $"{ApiVersionBaseUri}/Upload";
+        private string ApplicationSettingsBaseUri => $"{ApiVersionBaseUri}/ApplicationSettings";
+        private string CompteMembreBaseUri => $"{ApiVersionBaseUri}/CompteMembre";
+        private string ContratBaseUri => $"{ApiVersionBaseUri}/Contrat";
+        private string CustomerInfoBaseUri => $"{ApiVersionBaseUri}/CustomerInfo";
+        private string DistributeurBaseUri => $"{ApiVersionBaseUri}/Distributeur";
+        private string FeatureFlagsBaseUri => $"{ApiVersionBaseUri}/FeatureFlags";
+        private string GeocodingBaseUri => $"{ApiVersionBaseUri}/Geocoding";
+        private string IdylleActivityBaseUri => $"{ApiVersionBaseUri}/IdylleActivity";
+        private string InfosContractBaseUri => $"{ApiVersionBaseUri}/InfosContrat";
+        private string LoginBaseUri => $"{ApiVersionBaseUri}/Login";
+        private string MyVehicleBaseUri => $"{ApiVersionBaseUri}/MyVehicle";
+        private string PoiBaseUri => $"{ApiVersionBaseUri}/Poi";
+        private string InscriptionBaseUri => $"{ApiVersionBaseUri}/Inscription";
+        private string SponsorshipBaseUri => $"{ApiVersionBaseUri}/Sponsorship";
+        private string TokenBaseUri => $"{ApiVersionBaseUri}/Token";
+        private string UploadBaseUri => $"{ApiVersionBaseUri}/Upload";
         /// <summary>
         /// The multipart part name the upload endpoints read the file from. Changing it changes the
         /// field name on the wire.
@@ -227,8 +225,6 @@ namespace WebApi.AppliEspaceMembre.Client
             Logger = logger;
             if (useDepreciatedApi)
             {
-                // Rewrites the shared static prefix. Every later request from any instance,
-                // including ones built with the default flag, uses this value.
                 ApiVersionBaseUri = "api/v3";
             }
         }
@@ -554,10 +550,11 @@ namespace WebApi.AppliEspaceMembre.Client
 
         public async Task<Session> LoginAsync(Credentials credentials)
         {
-            // The whole serialized JSON is lowercased, property names and values alike, so the
-            // credential values are sent in lower case. The string is posted as already-serialized
-            // JSON, and the false argument is forwarded to the provider overload.
-            return await ApiRequestProvider.PostAsync<Session>(ApiVersionBaseUri + "/Login", JsonConvert.SerializeObject(credentials).ToLower(), false);
+            // Property names and values are lowercased, except the password, which is sent as
+            // typed. The string is posted as already-serialized JSON, and the false argument is
+            // forwarded to the provider overload.
+            var lowerCased = new { login = credentials.Login?.ToLower(), password = credentials.Password, applicationversion = credentials.ApplicationVersion?.ToLower() };
+            return await ApiRequestProvider.PostAsync<Session>(ApiVersionBaseUri + "/Login", JsonConvert.SerializeObject(lowerCased), false);
         }
         #endregion
 

@@ -167,8 +167,7 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
         }
 
         /// <summary>
-        /// Unlike the other activities, a single contract leaves the |MultiContrat| placeholder in
-        /// the body as it is.
+        /// As in the other activities, a single contract removes the |MultiContrat| placeholder.
         /// </summary>
         public string FormatEmailContent(string content)
         {
@@ -180,6 +179,10 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
             if (this.MultiContrat > 1)
             {
                 content = content.Replace("|MultiContrat|", "<p style=\"color:red;\">Message Multi Contrat</p>");
+            }
+            else
+            {
+                content = content.Replace("|MultiContrat|", string.Empty);
             }
             return content;
         }

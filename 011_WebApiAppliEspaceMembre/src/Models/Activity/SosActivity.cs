@@ -34,12 +34,14 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
                 messageMultiVehicule = string.Format("<p style=\"color:red;\">{0}</p>", "Attention cet utilisateur a plusieurs contrats, veuillez vérifier avec lui l'exactitude des données ci-dessous");
             }
 
-            // Expects the text "longitude-latitude". A null value throws, a value with no '-'
-            // throws IndexOutOfRange, and a negative coordinate splits wrongly. For example,
-            // "2.35-48.85" gives longitude 2.35 and latitude 48.85.
-            var coordsplit = this.Coordonnee.Split('-');
-            var latique = coordsplit[1];
-            var longitude = coordsplit[0];
+            // Expects the text "longitude-latitude", where either part may carry its own minus
+            // sign: the separator is the first '-' after the first character. For example,
+            // "2.35-48.85" gives longitude 2.35 and latitude 48.85, and "-1.55--47.2" gives -1.55
+            // and -47.2. A null or empty value, or one with no separator, leaves both parts empty.
+            var coordonnee = this.Coordonnee ?? string.Empty;
+            var separateur = coordonnee.Length > 0 ? coordonnee.IndexOf('-', 1) : -1;
+            var latique = separateur > 0 ? coordonnee.Substring(separateur + 1) : string.Empty;
+            var longitude = separateur > 0 ? coordonnee.Substring(0, separateur) : string.Empty;
 
             string LienGoogleMaps;
             // With either part empty, the body states that geolocation was refused instead of

@@ -11,8 +11,8 @@ namespace WebApi.AppliEspaceMembre.Models.Enums
         None = 0,
         Parking = 1,
         Movie = 2,
-        Restaurant = 3,
+        Restaurant = 8,
         Leisure = 4,
-        All = Parking | Movie | Leisure
+        All = Parking | Movie | Restaurant | Leisure
     }
 }
