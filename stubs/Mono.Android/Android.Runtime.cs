@@ -1,5 +1,5 @@
 // Stand-in for the Android host, not the real runtime: the Android.Runtime types of Mono.Android
-// that the 001_Com binding calls, with only the members it calls. They work on the handle table
+// that the Com binding calls, with only the members it calls. They work on the handle table
 // of Host.cs.
 using System;
 using System.Collections;

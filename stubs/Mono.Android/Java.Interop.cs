@@ -1,4 +1,4 @@
-// Stand-in for the Android host, not the real runtime: the Java.Interop types that the 001_Com
+// Stand-in for the Android host, not the real runtime: the Java.Interop types that the Com
 // binding calls, with only the members it calls. Calls go to the objects of Host.cs.
 using System;
 using System.Runtime.InteropServices;

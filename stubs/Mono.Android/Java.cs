@@ -1,5 +1,5 @@
 // Stand-in for the Android host, not the real runtime: the Java.Lang, Java.IO and Java.Util
-// types of Mono.Android that the 001_Com binding calls, and what a caller needs to hand values in
+// types of Mono.Android that the Com binding calls, and what a caller needs to hand values in
 // and read them out. Each wraps a handle of Host.cs.
 using System;
 using System.Reflection;

@@ -1,5 +1,5 @@
 // Stand-in for outside code that can't be had here: the Java classes com/batch/android/json/*
-// behind the 001_Com binding, written from the documented behaviour of Android's org.json
+// behind the Com binding, written from the documented behaviour of Android's org.json
 // classes. Parsing and printing are handed to Newtonsoft.Json.
 using System;
 using System.Collections;
