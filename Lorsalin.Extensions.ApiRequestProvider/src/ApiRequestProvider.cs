@@ -114,7 +114,7 @@ namespace Lorsalin.Extensions.ApiRequestProvider
 
             // Any nonzero Code is a business failure even when the HTTP status was a success, so
             // Value is returned only for Code 0.
-            if (result.Code != 0)
+            if (result.Code != ResponseCode.Ok)
                 throw BusinessException.FromResponseModel(result);
 
             return result.Value;

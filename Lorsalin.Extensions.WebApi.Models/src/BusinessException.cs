@@ -31,7 +31,7 @@ Détails :
         {
             // Zero is ResponseCode.Ok, so a business error must carry a non-zero code; the check
             // runs after the base message has already been built.
-            if (code == 0) { throw new ArgumentOutOfRangeException(nameof(code), "Le code de l'exception doit être différent de 0."); }
+            if (code == ResponseCode.Ok) { throw new ArgumentOutOfRangeException(nameof(code), "Le code de l'exception doit être différent de 0."); }
             Code = code;
             Details = details;
         }

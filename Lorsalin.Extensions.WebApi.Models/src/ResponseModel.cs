@@ -18,7 +18,7 @@ namespace Lorsalin.Extensions.WebApi.Models
         {
             // Zero means Ok, so this constructor is only for error responses; success responses go
             // through ResponseModel<TValue>(TValue).
-            if(code == 0) { throw new System.ArgumentOutOfRangeException(nameof(code), "Le code ne peut pas être 0 (=OK) dans le cas d'une erreur."); }
+            if(code == ResponseCode.Ok) { throw new System.ArgumentOutOfRangeException(nameof(code), "Le code ne peut pas être 0 (=OK) dans le cas d'une erreur."); }
             Code = code;
             ErrorDetails = errorDetails;
         }

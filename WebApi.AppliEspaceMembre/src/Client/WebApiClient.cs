@@ -303,7 +303,7 @@ namespace WebApi.AppliEspaceMembre.Client
                 // from the escaping call.
                 return await ApiRequestProvider.GetAsync<List<Models.Geocoding.Position>>(ApiVersionBaseUri + "/Geocoding/GetPositionsForAddress?address=" + Uri.EscapeDataString(address ?? string.Empty));
             }
-            catch (BusinessException exception) when (exception.Code == -8)
+            catch (BusinessException exception) when (exception.Code == (int)EnumBusinessExceptions.GeocodingError)
             {
                 throw new GeocodingBusinessException();
             }
@@ -406,7 +406,7 @@ namespace WebApi.AppliEspaceMembre.Client
             {
                 return await ApiRequestProvider.PostAsync<Guid?>(ApiVersionBaseUri + "/IdylleActivity/SendSosPermisRequest", sosPermisActivityRequest);
             }
-            catch (BusinessException bex) when (bex.Code == -4)
+            catch (BusinessException bex) when (bex.Code == (int)EnumBusinessExceptions.ExistingEventAtSameDate)
             {
                 throw new ExistingEventAtSameDateBusinessException("Evènement existant à la même date");
             }
@@ -422,7 +422,7 @@ namespace WebApi.AppliEspaceMembre.Client
             {
                 await ApiRequestProvider.PostAsync<object>(ApiVersionBaseUri + "/IdylleActivity/AddNote", note);
             }
-            catch (BusinessException bex) when (bex.Code == -7)
+            catch (BusinessException bex) when (bex.Code == (int)EnumBusinessExceptions.AddNoteError)
             {
                 throw new AddNoteBusinessException();
             }
@@ -697,7 +697,7 @@ namespace WebApi.AppliEspaceMembre.Client
                 // error passes through.
                 return await ApiRequestProvider.PostAsync<RegistrationResponse>(ApiVersionBaseUri + "/Inscription", registrationInfo);
             }
-            catch (BusinessException ex) when (ex.Code == -6)
+            catch (BusinessException ex) when (ex.Code == (int)EnumBusinessExceptions.RegistrationError)
             {
                 throw new RegistrationBusinessException("Une erreur est survenue durant l'inscription, veuillez réessayer plus tard.");
             }
@@ -753,7 +753,7 @@ namespace WebApi.AppliEspaceMembre.Client
                     return await this.CustomApiRequestProvider.PostHttpContentAsync<bool>(ApiVersionBaseUri + "/Upload/CheckFileValidity", formData);
                 }
             }
-            catch (BusinessException ex) when (ex.Code == -3)
+            catch (BusinessException ex) when (ex.Code == (int)EnumBusinessExceptions.InvalidFile)
             {
                 throw new InvalidFileBusinessException(ex.Message);
             }

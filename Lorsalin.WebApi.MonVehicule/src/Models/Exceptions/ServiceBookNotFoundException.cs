@@ -10,7 +10,7 @@ namespace Lorsalin.WebApi.MonVehicule.Models.Exceptions
         /// <summary>
         /// Business error code 7 is unique among these exceptions.
         /// </summary>
-        private const int ErrorCode = 7;
+        private const int ErrorCode = (int)BusinessExceptionCode.ServiceBookNotFound;
         public ServiceBookNotFoundException()
             : base(ErrorCode, null, "ServiceBook not found.")
         {}

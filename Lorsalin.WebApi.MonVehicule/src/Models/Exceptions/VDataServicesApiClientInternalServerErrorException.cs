@@ -7,7 +7,7 @@ namespace Lorsalin.WebApi.MonVehicule.Models.Exceptions
     /// </summary>
     public class VDataServicesApiClientInternalServerErrorException : BusinessException
     {
-        private const int ErrorCode = 8;
+        private const int ErrorCode = (int)BusinessExceptionCode.VDataServicesInternalServerError;
         /// <summary>
         /// The details object and the optional message go straight to BusinessException.
         /// </summary>

@@ -7,7 +7,7 @@ namespace Lorsalin.WebApi.MonVehicule.Models.Exceptions
     /// </summary>
     public class VDataServicesApiClientSideException : BusinessException
     {
-        private const int ErrorCode = 5;
+        private const int ErrorCode = (int)BusinessExceptionCode.VDataServicesApiRequestError;
         public VDataServicesApiClientSideException(object details, string message = null)
             :  base(ErrorCode, details, message)
         {}

@@ -7,7 +7,7 @@ namespace Lorsalin.WebApi.MonVehicule.Models.Exceptions
     /// </summary>
     public class VDataServicesNotAvailableBusinessException : BusinessException
     {
-        private const int ErrorCode = 6;
+        private const int ErrorCode = (int)BusinessExceptionCode.VDataServicesNotAvailable;
         public VDataServicesNotAvailableBusinessException(object details, string message = null)
             :  base(ErrorCode, details, message)
         {}

@@ -44,7 +44,7 @@ namespace WebApi.AppliEspaceMembre.Client.RequestProvider
 
             // Any nonzero Code is a business error. The whole envelope goes into the exception,
             // and Value is not returned.
-            if (result.Code != 0)
+            if (result.Code != ResponseCode.Ok)
             {
                 throw new RequestBusinessException(result);
             }

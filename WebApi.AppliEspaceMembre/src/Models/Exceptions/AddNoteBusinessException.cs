@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class AddNoteBusinessException : BusinessException
     {
-        public const int ErrorCode = -7;
+        public const int ErrorCode = (int)EnumBusinessExceptions.AddNoteError;
 
         public AddNoteBusinessException() : base(ErrorCode) { }
     }

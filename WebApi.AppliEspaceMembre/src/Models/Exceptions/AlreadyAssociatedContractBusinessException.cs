@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class AlreadyAssociatedContractBusinessException : BusinessException
     {
-        public const int ErrorCode = -11;
+        public const int ErrorCode = (int)EnumBusinessExceptions.AlreadyAssociatedContract;
         
         public AlreadyAssociatedContractBusinessException(string message) : base(ErrorCode, errorMessage: message) { }
     }

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class AuthenticationBusinessException : BusinessException
     {
-        public const int ErrorCode = -1;
+        public const int ErrorCode = (int)EnumBusinessExceptions.AuthenticationError;
 
         /// <summary>
         /// Throws if exceptionDetail is null, since its message is read first.

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class AuthorizationException : BusinessException
     {
-        public const int ErrorCode = -2;
+        public const int ErrorCode = (int)EnumBusinessExceptions.NotAuthorizated;
 
         public AuthorizationException(string memberId) : base(ErrorCode, null, $"Caller doesn't have authorization for memberId : {memberId}") { }
     }

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class ContractNotFoundBusinessException : BusinessException
     {
-        public const int ErrorCode = -10;
+        public const int ErrorCode = (int)EnumBusinessExceptions.ContractNotFound;
         
         public ContractNotFoundBusinessException(string message) : base(ErrorCode, errorMessage: message) { }
     }

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class ExistingEventAtSameDateBusinessException : BusinessException
     {
-        public const int ErrorCode = -4;
+        public const int ErrorCode = (int)EnumBusinessExceptions.ExistingEventAtSameDate;
 
         public ExistingEventAtSameDateBusinessException(string message) : base(ErrorCode, errorMessage: message) { }
     }

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class GeocodingBusinessException : BusinessException
     {
-        public const int ErrorCode = -8;
+        public const int ErrorCode = (int)EnumBusinessExceptions.GeocodingError;
 
         public GeocodingBusinessException() : base(ErrorCode) { }
     }

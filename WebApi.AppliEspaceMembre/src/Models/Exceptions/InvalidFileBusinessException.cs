@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class InvalidFileBusinessException : BusinessException
     {
-        public const int ErrorCode = -3;
+        public const int ErrorCode = (int)EnumBusinessExceptions.InvalidFile;
 
         public InvalidFileBusinessException(string reasonPhrase) : base(ErrorCode, errorMessage: reasonPhrase) { }
     }

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class NoEmptyContactEmailBusinessException : BusinessException
     {
-        public const int ErrorCode = -12;
+        public const int ErrorCode = (int)EnumBusinessExceptions.NoEmptyContactEmail;
         
         public NoEmptyContactEmailBusinessException() : base(ErrorCode, errorMessage: string.Empty) { }
     }

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class OperationCanceledBusinessException : BusinessException
     {
-        public const int ErrorCode = -5;
+        public const int ErrorCode = (int)EnumBusinessExceptions.OperationCancelled;
 
         public OperationCanceledBusinessException(string errorMessage) : base(ErrorCode, new BusinessExceptionDetails(errorMessage), errorMessage) { }
 

@@ -7,7 +7,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
     /// </summary>
     public class RegistrationBusinessException : BusinessException
     {
-        public const int ErrorCode = -6;
+        public const int ErrorCode = (int)EnumBusinessExceptions.RegistrationError;
 
         public RegistrationBusinessException(string errorMessage) : base(ErrorCode, new BusinessExceptionDetails(errorMessage), errorMessage) { }
 

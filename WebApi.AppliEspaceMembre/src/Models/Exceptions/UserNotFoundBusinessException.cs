@@ -4,7 +4,7 @@ namespace WebApi.AppliEspaceMembre.Models.Exceptions
 {
     public class UserNotFoundBusinessException : BusinessException
     {
-        public const int ErrorCode = -9;
+        public const int ErrorCode = (int)EnumBusinessExceptions.UserNotFoundError;
 
         public UserNotFoundBusinessException(string errorMessage) : base(ErrorCode, new BusinessExceptionDetails(errorMessage), errorMessage) { }
     }
