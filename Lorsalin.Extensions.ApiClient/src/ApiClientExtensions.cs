@@ -84,7 +84,7 @@ namespace Lorsalin.Extensions.ApiClient
 
         private static IEnumerable<Type> GetDeclaredInterfaces(this Type type)
         {
-            var testTypeInterfaces = type.GetInterfaces();
+            var typeInterfaces = type.GetInterfaces();
             var parentInterfaces = Enumerable.Empty<Type>();
 
             if (type.BaseType != null)
@@ -94,14 +94,14 @@ namespace Lorsalin.Extensions.ApiClient
 
             // Interfaces listed on both the type and its base are dropped, so a client that
             // re-declares an inherited interface does not get it registered either.
-            return testTypeInterfaces.Except(parentInterfaces);
+            return typeInterfaces.Except(parentInterfaces);
         }
 
         private static Func<TApiClient> CreateApiClientActivator<TApiClient>(IServiceProvider provider)
         {
-            var userTypeInfo = typeof(TApiClient).GetTypeInfo();
+            var clientTypeInfo = typeof(TApiClient).GetTypeInfo();
 
-            var publicConstructors = userTypeInfo
+            var publicConstructors = clientTypeInfo
                 .DeclaredConstructors
                 .Where(c => !c.IsStatic && c.IsPublic)
                 .ToArray();

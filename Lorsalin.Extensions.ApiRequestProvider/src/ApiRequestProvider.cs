@@ -31,7 +31,7 @@ namespace Lorsalin.Extensions.ApiRequestProvider
         public async Task<TResult> GetAsync<TResult>(string uri, CancellationToken cancellationToken = default)
         {
             // A caller passing CancellationToken.None matches default as well and so gets the
-            // shared timeout token instead of no cancellation.
+            // default timeout instead of no cancellation.
             if (cancellationToken == default)
                 cancellationToken = DefaultCancellationToken;
 

@@ -17,7 +17,7 @@ namespace Lorsalin.Extensions.ApiRequestProvider
             // adds a second options instance.
             services.AddSingleton(options);
             // The typed client is created per resolution by the HTTP client factory, so the
-            // provider and its timeout token are created with it.
+            // provider is created with it.
             return services.AddHttpClient<IApiRequestProvider<TService>, ApiRequestProvider<TService>>(configureClient);
         }
 

@@ -11,7 +11,7 @@ namespace Lorsalin.Extensions.ApiRequestProvider
     public interface IApiRequestProvider
     {
         /// <summary>
-        /// Omitting the token uses the provider's shared default timeout.
+        /// Omitting the token uses the provider's default timeout, counted from this request.
         /// </summary>
         Task<TResult> GetAsync<TResult>(string uri, CancellationToken cancellationToken = default);
         Task<TResult> PostAsync<TResult>(string uri, object data, CancellationToken cancellationToken = default);

@@ -16,7 +16,7 @@ namespace WebApi.AppliEspaceMembre.Client
         Task<bool> AssistanceSosAsync(SosActivity sos);
         Task<bool> SendTerminationAsync(TerminationActivity termination);
         Task<bool> ContactRequestAsync(ContactRequestActivity contactRequest);
-        Task<bool> ArgosRequestAsync(ArgosCertificateActivity argosCerticiateActivity);
+        Task<bool> ArgosRequestAsync(ArgosCertificateActivity argosCertificateActivity);
         Task<List<ClaimsHistory>> GetClaimsHistoryAsync(ClaimsHistoryRequest claimsHistoryRequest);
         Task<List<EventType>> GetClaimsTypeEventAsync(ClaimsTypeEventRequest claimsTypeEventRequest);
         Task<List<Claim>> GetClaimByIdAsync(GetClaimByIdRequest getClaimByIdRequest);

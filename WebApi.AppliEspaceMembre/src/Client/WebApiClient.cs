@@ -315,11 +315,11 @@ namespace WebApi.AppliEspaceMembre.Client
 
         #region IdylleActivityClient
 
-        public async Task<bool> ArgosRequestAsync(ArgosCertificateActivity argosCerticiateActivity)
+        public async Task<bool> ArgosRequestAsync(ArgosCertificateActivity argosCertificateActivity)
         {
             try
             {
-                return await ApiRequestProvider.PostAsync<bool>(ApiVersionBaseUri + "/IdylleActivity/CreateRequestArgosCertificateActivity", argosCerticiateActivity);
+                return await ApiRequestProvider.PostAsync<bool>(ApiVersionBaseUri + "/IdylleActivity/CreateRequestArgosCertificateActivity", argosCertificateActivity);
             }
             catch (Exception e) when (e is HttpRequestException || e is WebException)
             {
@@ -445,7 +445,7 @@ namespace WebApi.AppliEspaceMembre.Client
         {
             // POST with no body and no cancellation. The server identifies the user from the
             // request context, not from any argument.
-            await ApiRequestProvider.PostAsync(ApiVersionBaseUri + $"/IdylleActivity/CreateLoginActivityForUserAsync", null, default(CancellationToken)).ConfigureAwait(false);
+            await ApiRequestProvider.PostAsync(ApiVersionBaseUri + "/IdylleActivity/CreateLoginActivityForUserAsync", null, default(CancellationToken)).ConfigureAwait(false);
         }
 
         #endregion
@@ -784,10 +784,10 @@ namespace WebApi.AppliEspaceMembre.Client
         {
             try
             {
-                var tempRequest = new MoveFileToIdylleWarrantyApplicationDirectoryRequest { UrlPath = urlPath, TicketNumber = ticketNumber };
+                var request = new MoveFileToIdylleWarrantyApplicationDirectoryRequest { UrlPath = urlPath, TicketNumber = ticketNumber };
                 // Posts the uploaded file path and the ticket number. The returned string is the
                 // new location.
-                return await ApiRequestProvider.PostAsync<string>(ApiVersionBaseUri + "/Upload/MoveFileToIdylleWarrantyApplicationDirectory", tempRequest);
+                return await ApiRequestProvider.PostAsync<string>(ApiVersionBaseUri + "/Upload/MoveFileToIdylleWarrantyApplicationDirectory", request);
             }
             catch (Exception e) when (e is HttpRequestException || e is WebException)
             {
@@ -817,7 +817,7 @@ namespace WebApi.AppliEspaceMembre.Client
         {
             try
             {
-                var streamContent = new StreamContent(fileInfos.FileStream)
+                return new StreamContent(fileInfos.FileStream)
                 {
                     Headers =
                     {
@@ -829,7 +829,6 @@ namespace WebApi.AppliEspaceMembre.Client
                         ContentType = new MediaTypeHeaderValue("application/octet-stream")
                     }
                 };
-                return streamContent;
             }
             catch (Exception e) when (e is HttpRequestException || e is WebException)
             {

@@ -40,16 +40,16 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
             // and -47.2. A null or empty value, or one with no separator, leaves both parts empty.
             var coordonnee = this.Coordonnee ?? string.Empty;
             var separateur = coordonnee.Length > 0 ? coordonnee.IndexOf('-', 1) : -1;
-            var latique = separateur > 0 ? coordonnee.Substring(separateur + 1) : string.Empty;
+            var latitude = separateur > 0 ? coordonnee.Substring(separateur + 1) : string.Empty;
             var longitude = separateur > 0 ? coordonnee.Substring(0, separateur) : string.Empty;
 
-            string LienGoogleMaps;
+            string lienGoogleMaps;
             // With either part empty, the body states that geolocation was refused instead of
             // showing a map link.
-            if (!string.IsNullOrEmpty(latique) && !string.IsNullOrEmpty(longitude))
-                LienGoogleMaps = "<a href=\"http://maps.google.com/?q=|Latitude|,|Longitude|\">Ouvrir sur Google Maps</a></p>";
+            if (!string.IsNullOrEmpty(latitude) && !string.IsNullOrEmpty(longitude))
+                lienGoogleMaps = "<a href=\"http://maps.google.com/?q=|Latitude|,|Longitude|\">Ouvrir sur Google Maps</a></p>";
             else
-                LienGoogleMaps = "Le client a refusé d’activer sa géolocalisation, longitude et latitude inconnue.</p>";
+                lienGoogleMaps = "Le client a refusé d’activer sa géolocalisation, longitude et latitude inconnue.</p>";
 
             var content = emailTemplate.EmailBody;
             // The order matters: the position paragraph is replaced before |Latitude| and
@@ -62,10 +62,10 @@ namespace WebApi.AppliEspaceMembre.Models.Activity
                 .Replace("|CouleurVehicule|", WebUtility.HtmlEncode(Couleur))
                 .Replace("|Telephone|", WebUtility.HtmlEncode(Telephone))
                 .Replace("|Mail|", WebUtility.HtmlEncode(inboundEmail.Expediteur))
-                .Replace("<p>Position :</p>", String.Format("{0}{1}", "<p>Position : ", LienGoogleMaps))
+                .Replace("<p>Position :</p>", String.Format("{0}{1}", "<p>Position : ", lienGoogleMaps))
                 .Replace("|MultiContrat|", messageMultiVehicule)
                 .Replace("|LienGoogleMaps|", string.Empty)
-                .Replace("|Latitude|", WebUtility.HtmlEncode(latique))
+                .Replace("|Latitude|", WebUtility.HtmlEncode(latitude))
                 .Replace("|Longitude|", WebUtility.HtmlEncode(longitude));
             inboundEmail.Contenu = content;
 

@@ -90,8 +90,7 @@ namespace WebApi.AppliEspaceMembre.Models.Data
                 // Null parts become empty strings and the outer Trim drops the spare spaces at the
                 // ends. For example, Adresse "1 rue X", a null CodePostal and Ville "Lyon" give "1
                 // rue X  Lyon", with two spaces in the middle; all three null gives "".
-                string fullAddress = (this.Adresse?.Trim() + " " + this.CodePostal?.Trim() + " " + this.Ville?.Trim()).Trim();
-                return fullAddress;
+                return (this.Adresse?.Trim() + " " + this.CodePostal?.Trim() + " " + this.Ville?.Trim()).Trim();
             }
         }
     }

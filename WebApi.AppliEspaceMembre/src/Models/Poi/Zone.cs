@@ -68,8 +68,7 @@ namespace WebApi.AppliEspaceMembre.Models.Poi
         public string ToPolyText()
         {
             // the first and last coordinates have to be equal
-            var polyText = FormattableString.Invariant($"POLYGON(({Gauche} {Haut},{Gauche} {Bas},{Droite} {Bas},{Droite} {Haut},{Gauche} {Haut}))");
-            return polyText;
+            return FormattableString.Invariant($"POLYGON(({Gauche} {Haut},{Gauche} {Bas},{Droite} {Bas},{Droite} {Haut},{Gauche} {Haut}))");
         }
         /// <summary>
         /// Bounds must match within double.Epsilon, which is effectively exact equality.

@@ -12,9 +12,9 @@ namespace Lorsalin.WebApi.MonVehicule.Services.VDataServices.JsonConverters
     {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            var destination = (DateTime?) value;
+            var date = (DateTime?) value;
             // A null value would throw here, since Value is read without a check.
-            var valueConverted = destination.Value.ToString("yyyy-MM-dd");
+            var valueConverted = date.Value.ToString("yyyy-MM-dd");
 
             writer.WriteValue(valueConverted);
         }
@@ -31,7 +31,7 @@ namespace Lorsalin.WebApi.MonVehicule.Services.VDataServices.JsonConverters
             string[] formats = { "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss" };
             // Parsing uses the current culture with no style flags, so "2024-03-05" becomes
             // midnight of that day with Kind unspecified.
-            if (DateTime.TryParseExact(valueAsString, formats, null, System.Globalization.DateTimeStyles.None, out var column)) return column;
+            if (DateTime.TryParseExact(valueAsString, formats, null, System.Globalization.DateTimeStyles.None, out var date)) return date;
             else return new JsonSerializer().Deserialize(reader, objectType);
         }
 
