@@ -7,7 +7,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// A1: each activity turned into the communication sent to the CRM.
+    /// Each activity turned into the communication sent to the CRM.
     /// </summary>
     public class ActivityTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// P1, P2, I1 and I2: the request provider, its registration and InfosContractuellesClient.
+    /// The request provider, its registration and InfosContractuellesClient.
     /// </summary>
     public class ApiRequestProviderTests
     {

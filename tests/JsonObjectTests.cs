@@ -10,7 +10,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// J1 and J2: the Android JSON binding of Com, run on the stand-in host.
+    /// The Android JSON binding of Com, run on the stand-in host.
     /// </summary>
     public class JsonObjectTests
     {

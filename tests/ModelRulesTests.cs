@@ -22,7 +22,7 @@ using PoiData = WebApi.AppliEspaceMembre.Models.Data.Poi;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// B1, I3, V1, Z1 and D1: the rules of the models that need no server.
+    /// The rules of the models that need no server.
     /// </summary>
     public class ModelRulesTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// R1: the reference tables; C1 and C2: the AES helpers.
+    /// The reference tables and the AES helpers.
     /// </summary>
     public class ReferenceAndCryptographyTests
     {

@@ -28,7 +28,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// W1 to W16: each interface of WebApiClient against a fake back end, then its error mapping.
+    /// Each interface of WebApiClient against a fake back end, then its error mapping.
     /// </summary>
     public class WebApiClientTests
     {
@@ -37,14 +37,14 @@ namespace BackEnd.Tests
         private static async Task<(T Value, FakeServer.Request Sent)> Call<T>(object answer, Func<WebApiClient, Task<T>> call)
         {
             var server = FakeServer.Answering(answer);
-            var value = await call(BuildGapTests.CreateWebApiClient(server));
+            var value = await call(MemberAreaRulesTests.CreateWebApiClient(server));
             return (value, server.Last);
         }
 
         private static async Task<FakeServer.Request> Call(Func<WebApiClient, Task> call)
         {
             var server = FakeServer.Answering(true);
-            await call(BuildGapTests.CreateWebApiClient(server));
+            await call(MemberAreaRulesTests.CreateWebApiClient(server));
             return server.Last;
         }
 
@@ -134,7 +134,7 @@ namespace BackEnd.Tests
         {
             // The deprecated flag moves its own client to the older version, and no other client.
             var deprecated = FakeServer.Answering(new { denominationCommerciale = "Garage" });
-            await BuildGapTests.CreateWebApiClient(deprecated, useDepreciatedApi: true).GetDealershipAsync(new DealershipRequest());
+            await MemberAreaRulesTests.CreateWebApiClient(deprecated, useDepreciatedApi: true).GetDealershipAsync(new DealershipRequest());
             Assert.Equal("/api/v3/Distributeur/GetDistributeur", deprecated.Last.PathAndQuery);
 
             var (dealer, sent) = await Call(new { denominationCommerciale = "Garage" }, c => ((IDealershipService)c).GetDealershipAsync(new DealershipRequest { CodeCentre = "C1", CodeCentreRef = "R1" }));
@@ -387,7 +387,7 @@ namespace BackEnd.Tests
         [InlineData(-99, typeof(BusinessException))]
         public async Task AddContractMapsBusinessCodes(int code, Type expected)
         {
-            var client = BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(code));
+            var client = MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(code));
             var error = await Assert.ThrowsAnyAsync<BusinessException>(() => client.AddContractAsync(new AddContractRequest(), CancellationToken.None));
             Assert.Equal(expected, error.GetType());
             Assert.Equal(code, error.Code);
@@ -396,30 +396,30 @@ namespace BackEnd.Tests
         [Fact]
         public async Task OtherCallsMapTheirBusinessCodes()
         {
-            Assert.Equal(-3, (await Assert.ThrowsAsync<InvalidFileBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-3)).CheckFileValidityAsync(File()))).Code);
-            var sameDate = await Assert.ThrowsAsync<ExistingEventAtSameDateBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-4)).SendSosPermisRequestAsync(new SosPermisActivityRequest()));
+            Assert.Equal(-3, (await Assert.ThrowsAsync<InvalidFileBusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-3)).CheckFileValidityAsync(File()))).Code);
+            var sameDate = await Assert.ThrowsAsync<ExistingEventAtSameDateBusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-4)).SendSosPermisRequestAsync(new SosPermisActivityRequest()));
             Assert.Equal("Evènement existant à la même date", sameDate.Message);
-            var registration = await Assert.ThrowsAsync<RegistrationBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-6)).RegisterAsync(new RegistrationInfo()));
+            var registration = await Assert.ThrowsAsync<RegistrationBusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-6)).RegisterAsync(new RegistrationInfo()));
             Assert.Equal("Une erreur est survenue durant l'inscription, veuillez réessayer plus tard.", registration.Details.UserFriendlyMessage);
-            Assert.Equal(-7, (await Assert.ThrowsAsync<AddNoteBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-7)).AddNoteAsync(new Note()))).Code);
-            Assert.Equal(-8, (await Assert.ThrowsAsync<GeocodingBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-8)).GetPositionsForAddressAsync("x"))).Code);
+            Assert.Equal(-7, (await Assert.ThrowsAsync<AddNoteBusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-7)).AddNoteAsync(new Note()))).Code);
+            Assert.Equal(-8, (await Assert.ThrowsAsync<GeocodingBusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-8)).GetPositionsForAddressAsync("x"))).Code);
             // A code without a mapping in that call passes through unchanged.
-            Assert.Equal(-6, (await Assert.ThrowsAsync<BusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-6)).GetPositionsForAddressAsync("x"))).Code);
-            Assert.Equal(-4, (await Assert.ThrowsAsync<RequestBusinessException>(() => BuildGapTests.CreateWebApiClient(FakeServer.BusinessError(-4)).UploadFileForSosPermisAsync(File()))).Code);
+            Assert.Equal(-6, (await Assert.ThrowsAsync<BusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-6)).GetPositionsForAddressAsync("x"))).Code);
+            Assert.Equal(-4, (await Assert.ThrowsAsync<RequestBusinessException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.BusinessError(-4)).UploadFileForSosPermisAsync(File()))).Code);
         }
 
         [Fact]
         public async Task TransportAndStatusFailures()
         {
-            var wrapped = await Assert.ThrowsAsync<RequestException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Failing()).GetDealershipAsync(new DealershipRequest()));
+            var wrapped = await Assert.ThrowsAsync<RequestException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.Failing()).GetDealershipAsync(new DealershipRequest()));
             Assert.Equal(HttpStatusCode.InternalServerError, wrapped.HttpCode);
             Assert.Equal("Impossible d'obtenir le concessionnaire de référence.", wrapped.Message);
             Assert.IsType<HttpRequestException>(wrapped.InnerException);
-            Assert.Equal(WebApiClient.ConnexionErrorMessage, (await Assert.ThrowsAsync<RequestException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Failing()).UploadFileForSosPermisAsync(File()))).Message);
+            Assert.Equal(WebApiClient.ConnexionErrorMessage, (await Assert.ThrowsAsync<RequestException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.Failing()).UploadFileForSosPermisAsync(File()))).Message);
             // A call that does not wrap lets the transport failure through as it is.
-            await Assert.ThrowsAsync<HttpRequestException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Failing()).GetContractsAsync(7));
+            await Assert.ThrowsAsync<HttpRequestException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.Failing()).GetContractsAsync(7));
 
-            var status = await Assert.ThrowsAsync<HttpStatusException>(() => BuildGapTests.CreateWebApiClient(FakeServer.Status(HttpStatusCode.ServiceUnavailable, "Service indisponible")).CheckFileValidityAsync(File()));
+            var status = await Assert.ThrowsAsync<HttpStatusException>(() => MemberAreaRulesTests.CreateWebApiClient(FakeServer.Status(HttpStatusCode.ServiceUnavailable, "Service indisponible")).CheckFileValidityAsync(File()));
             Assert.Equal(HttpStatusCode.ServiceUnavailable, status.StatusCode);
             Assert.Equal("Service indisponible", status.Details);
         }

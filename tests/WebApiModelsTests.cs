@@ -9,7 +9,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// M1: business errors, envelopes and action results.
+    /// Business errors, envelopes and action results.
     /// </summary>
     public class WebApiModelsTests
     {

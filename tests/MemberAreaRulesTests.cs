@@ -18,9 +18,9 @@ using InfosContrat = Lorsalin.WebApi.InfosContractuelles.Models.Contrat;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// The rules touched by the gaps that stopped the build.
+    /// Reference names, contract states, member-area exceptions, call-back requests and login.
     /// </summary>
-    public class BuildGapTests
+    public class MemberAreaRulesTests
     {
         internal static WebApiClient CreateWebApiClient(FakeServer server, bool useDepreciatedApi = false) =>
             new WebApiClient(new CustomApiRequestProvider<WebApiClient>(server.CreateClient(), new ApiRequestProviderOptions<WebApiClient>()),
