@@ -1,4 +1,5 @@
 using Lorsalin.Bdd.Idylle365.Models;
+using Lorsalin.Bdd.Idylle365.References;
 using System;
 
 namespace Lorsalin.WebApi.InfosContractuelles.Models
@@ -18,20 +19,20 @@ namespace Lorsalin.WebApi.InfosContractuelles.Models
                 // strings.
                 switch (this.Id.ToString().ToUpper())
                 {
-                    case "9E7BE869-A8B4-E711-9AC5-005056A41D51":
+                    case ModeReglementReference.PrelevementAnnuel:
                         return "Prélèvement Annuel";
-                    case "8B7BE869-A8B4-E711-9AC5-005056A41D51":
+                    case ModeReglementReference.PrelevementMensuel:
                     case "9A7BE869-A8B4-E711-9AC5-005056A41D51":
                     case "7D7BE869-A8B4-E711-9AC5-005056A41D51":
                     case "9C7BE869-A8B4-E711-9AC5-005056A41D51":
                         return "Prélèvement Mensuel";
-                    case "7F7BE869-A8B4-E711-9AC5-005056A41D51":
+                    case ModeReglementReference.CarteBancaireAnnuelle:
                         return "Carte Bancaire Annuelle";
-                    case "8F7BE869-A8B4-E711-9AC5-005056A41D51":
+                    case ModeReglementReference.CarteBancaireMensuelle:
                     case "837BE869-A8B4-E711-9AC5-005056A41D51":
                     case "7A7BE869-A8B4-E711-9AC5-005056A41D51":
                         return "Carte Bancaire Mensuelle";
-                    case "727BE869-A8B4-E711-9AC5-005056A41D51":
+                    case ModeReglementReference.Cheque:
                         return "Chèque";
                     case "817BE869-A8B4-E711-9AC5-005056A41D51":
                         return "Virement";
